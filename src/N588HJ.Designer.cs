@@ -171,6 +171,8 @@ namespace TabControl
             this.checkedListBoxCommon.CheckOnClick = true;
             this.checkedListBoxCommon.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.checkedListBoxCommon.FormattingEnabled = true;
+            this.checkedListBoxCommon.Items.AddRange(new object[] {
+            "BK1_ENABLE"});
             this.checkedListBoxCommon.Location = new System.Drawing.Point(7, 33);
             this.checkedListBoxCommon.MultiColumn = true;
             this.checkedListBoxCommon.Name = "checkedListBoxCommon";

@@ -1031,7 +1031,7 @@ namespace TabControl
             {
                 // The project root is the parent of the tool's working directory. For example,
                 // "D:\\proj\\tool" gives "D:\\proj". Include is made in that parent.
-                DestPathParent = currentPath.Substring(0, currentPath.LastIndexOf('\\'));
+                DestPathParent = currentPath.Substring(0, currentPath.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (Exception)
             {
@@ -1215,7 +1215,7 @@ namespace TabControl
             String DestPathParent = "";
             try
             {
-                DestPathParent = currentPath.Substring(0, currentPath.LastIndexOf('\\'));
+                DestPathParent = currentPath.Substring(0, currentPath.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (Exception)
             {
@@ -1315,7 +1315,7 @@ namespace TabControl
             String DestPathParent = "";
             try
             {
-                DestPathParent = currentPath.Substring(0, currentPath.LastIndexOf('\\'));
+                DestPathParent = currentPath.Substring(0, currentPath.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (Exception)
             {
