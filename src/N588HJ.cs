@@ -660,18 +660,16 @@ namespace TabControl
                     do
                     {
                         // FindIndex starts after the last hit, so each "_PCC" line is visited
-                        // once. A hit at index 0 ends the loop, the same as no hit, so a label on
-                        // the first line is never processed.
+                        // once.
                         ix = listLinesPcc.FindIndex(ixStart, c => c.Contains("_PCC"));
-                        if (ix > 0)
+                        if (ix != -1)
                         {
                             ixStart = ix + 1;
                             int cmmtpos = listLinesPcc[ix].IndexOf(';');
-                            // This compares the ';' position with the line index, not with the
-                            // "_PCC" position.
-                            if ((cmmtpos > ix) && (cmmtpos != -1) || (cmmtpos == -1))
+                            int brketpos1 = listLinesPcc[ix].IndexOf("_PCC");
+                            // The label counts only when no ';' comes before its "_PCC".
+                            if ((cmmtpos > brketpos1) && (cmmtpos != -1) || (cmmtpos == -1))
                             {
-                                int brketpos1 = listLinesPcc[ix].IndexOf("_PCC");
                                 // Keeps the text up to and including "_PCC". For example,
                                 // "TIMER_PCC:" gives "TIMER_PCC", and the colon is added back by
                                 // nothing. copyStrToList strips ':' from this value, which leaves
@@ -680,7 +678,7 @@ namespace TabControl
                                 delStrFromList(ref listLinesPcc, targetItemStr, usedDir, "_USER.ASM");
                             }
                         }
-                    } while (ix > 0);
+                    } while (ix != -1);
                     try
                     {
                         Directory.SetCurrentDirectory(usedDir);
@@ -960,19 +958,19 @@ namespace TabControl
                     int ix = 0, ixStart = 0;
                     do
                     {
-                        // Uses the same scan as the delete path. Each line holding "_PCC" after
-                        // the first line is expanded with the matching module's C_TRUE blocks from
-                        // "_USER.ASM" files in DestDirectory.
+                        // Uses the same scan as the delete path. Each line holding "_PCC" is
+                        // expanded with the matching module's C_TRUE blocks from "_USER.ASM"
+                        // files in DestDirectory.
                         ix = listLinesPcc.FindIndex(ixStart, c => c.Contains("_PCC"));
-                        if (ix > 0)
+                        if (ix != -1)
                         {
                             ixStart = ix + 1;
                             int cmmtpos = listLinesPcc[ix].IndexOf(';');
-                            // This compares the ';' position with the line index, not with the
-                            // "_PCC" position, as the delete path does.
-                            if ((cmmtpos > ix) && (cmmtpos != -1) || (cmmtpos == -1))
+                            int brketpos1 = listLinesPcc[ix].IndexOf("_PCC");
+                            // The label counts only when no ';' comes before its "_PCC", as in
+                            // the delete path.
+                            if ((cmmtpos > brketpos1) && (cmmtpos != -1) || (cmmtpos == -1))
                             {
-                                int brketpos1 = listLinesPcc[ix].IndexOf("_PCC");
                                 string targetItemStr = listLinesPcc[ix].Substring(0, brketpos1 + 4);
                                 // copyStrToList adds lines to listLinesPcc during the scan.
                                 // ixStart then moves past the label line only, so an inserted line
@@ -980,7 +978,7 @@ namespace TabControl
                                 copyStrToList(ref listLinesPcc, targetItemStr, DestDirectory, "_USER.ASM");
                             }
                         }
-                    } while (ix > 0);
+                    } while (ix != -1);
                     try
                     {
                         Directory.SetCurrentDirectory(DestDirectory);
