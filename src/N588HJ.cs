@@ -24,6 +24,12 @@ namespace TabControl
         private static List<string> listHarddiskId = new List<string>();
 
         /// <summary>
+        /// The tool folder: the current directory when the tool starts. Start and Add take the
+        /// module files from here, because each run leaves the current directory elsewhere.
+        /// </summary>
+        private string toolPath = Directory.GetCurrentDirectory();
+
+        /// <summary>
         /// Exits the process when the first BIOS serial reported by WMI is not in listBiosId. The
         /// button handlers call this again before each run.
         /// </summary>
@@ -254,8 +260,9 @@ namespace TabControl
                                                     // file, each right after the target line, so they
                                                     // keep their order. The marker has no space after
                                                     // ".ENDIF;", so it must be written exactly that way
-                                                    // in the module file.
-                                                    while (!ListLine[tIx2 + offset].Contains(".ENDIF;" + PCC_stringNew + '_' + checkedListBoxItem))
+                                                    // in the module file. Without the ".EQ.C_FALSE"
+                                                    // line nothing is copied.
+                                                    while (tIx2 != -1 && !ListLine[tIx2 + offset].Contains(".ENDIF;" + PCC_stringNew + '_' + checkedListBoxItem))
                                                     {
                                                         ListLineFile.Insert(ix + offset, ListLine[tIx2 + offset]);
                                                         offset++;
@@ -328,7 +335,7 @@ namespace TabControl
                                                     int tIx2 = ListLine.FindIndex(c => c.Contains(PCC_stringNew + '_' + checkedListBoxItem + ".EQ.C_FALSE"));
                                                     int offset = 1, offset1 = 1;
 
-                                                    while (!ListLine[tIx2 + offset].Contains(".ENDIF;" + PCC_stringNew + '_' + checkedListBoxItem))
+                                                    while (tIx2 != -1 && !ListLine[tIx2 + offset].Contains(".ENDIF;" + PCC_stringNew + '_' + checkedListBoxItem))
                                                     {
                                                         // A line is removed only if it is equal to the next
                                                         // block line. After a removal, later lines move up
@@ -932,16 +939,20 @@ namespace TabControl
         //     indicating.
         private void solvePccAsm(string currentDirectory, string DestDirectory)
         {
-            foreach (string checkedListBoxItem in checkedListBoxModule.CheckedItems)
+            foreach (string checkedListBoxItem in checkedListBoxModule.Items)
             {
                 Directory.SetCurrentDirectory(currentDirectory);
                 string fileName = checkedListBoxItem + "_USER_PCC.ASM";
-                if (File.Exists(fileName))
+                // A PCC file already in DestDirectory, as Add finds it, keeps its earlier
+                // expansions and takes the checked modules' blocks too. A checked module's file
+                // that is not there yet comes from currentDirectory.
+                string usedDir = File.Exists(DestDirectory + '\\' + fileName) ? DestDirectory : currentDirectory;
+                if (usedDir == DestDirectory || File.Exists(fileName) && checkedListBoxModule.CheckedItems.Contains(checkedListBoxItem))
                 {
                     List<string> listLinesPcc = new List<string>();
                     try
                     {
-                        using (StreamReader sr = new StreamReader(currentDirectory + '\\' + fileName, EncodingUsed))
+                        using (StreamReader sr = new StreamReader(usedDir + '\\' + fileName, EncodingUsed))
                         {
                             string line;
                             while ((line = sr.ReadLine()) != null)
@@ -1017,7 +1028,7 @@ namespace TabControl
             String currentPath = "";
             try
             {
-                currentPath = Directory.GetCurrentDirectory();
+                currentPath = toolPath;
             }
             catch (Exception)
             {
@@ -1046,12 +1057,13 @@ namespace TabControl
             }
 
             // The first run saves the untouched Main.asm as Main_Copy.asm. Each later run builds
-            // Main.asm again from that copy, so the insertions are never added twice.
+            // Main.asm again from that copy, so the insertions are never added twice. With
+            // neither file there, the message asks for one.
             if (File.Exists("Main.asm") && !File.Exists("Main_Copy.asm"))
             {
                 FileCopy(DestPathParent, "Main.asm", DestPathParent, "Main_Copy.asm");
             }
-            else if (File.Exists("Main.asm") || !File.Exists("Main_Copy.asm"))
+            else if (!File.Exists("Main.asm") && !File.Exists("Main_Copy.asm"))
             {
                 MessageBox.Show("Main.asm or Main_Copy.asm should have one only!");
             }
@@ -1203,7 +1215,7 @@ namespace TabControl
             String currentPath = "";
             try
             {
-                currentPath = Directory.GetCurrentDirectory();
+                currentPath = toolPath;
             }
             catch (Exception)
             {

@@ -34,6 +34,26 @@ namespace TabControl
             "\tRET",
         };
 
+        private static readonly string[] ExpandedPccHooks =
+        {
+            "MAIN_PCC:",
+            "\tCALL\tF_KEYSCAN_MAIN",
+            "\tNOP\t; OLD_PCC: no longer used",
+            "\tRET",
+            "",
+            "SLEEP_PCC:",
+            "\tRET",
+            "",
+            "WAKE_PCC:",
+            "\tRET",
+            "",
+            "; hooks below run on the timer",
+            "TIMER_PCC:\t; timer hook",
+            "\tCALL\tF_KEYSCAN_TIMER",
+            "\tINC\tR_KEY_TICK",
+            "\tRET",
+        };
+
         private string savedDirectory = Directory.GetCurrentDirectory();
         private string root = Path.Combine(Path.GetTempPath(), "N588HJ_" + Guid.NewGuid().ToString("N"));
         private string tool;
@@ -122,42 +142,31 @@ namespace TabControl
 
             // MAIN_PCC stands on line 0 and TIMER_PCC carries a comment; OLD_PCC only stands in a
             // comment, SLEEP_PCC's flag is C_FALSE and WAKE_PCC's is commented out.
-            Assert.Equal(new[]
-            {
-                "MAIN_PCC:",
-                "\tCALL\tF_KEYSCAN_MAIN",
-                "\tNOP\t; OLD_PCC: no longer used",
-                "\tRET",
-                "",
-                "SLEEP_PCC:",
-                "\tRET",
-                "",
-                "WAKE_PCC:",
-                "\tRET",
-                "",
-                "; hooks below run on the timer",
-                "TIMER_PCC:\t; timer hook",
-                "\tCALL\tF_KEYSCAN_TIMER",
-                "\tINC\tR_KEY_TICK",
-                "\tRET",
-            }, Include("COMMON_USER_PCC.ASM"));
+            Assert.Equal(ExpandedPccHooks, Include("COMMON_USER_PCC.ASM"));
         }
 
         [Fact]
-        public void Add_AppendsNewModuleAfterExistingOnes()
+        public void Add_AppendsNewModuleAfterExistingOnesAndExpandsTheirPccFiles()
         {
             WriteModuleFiles();
-            Check(0, 8);
-            Fill(0, false);
             Check(0, 9);
+            Fill(0, false);
+            Check(8);
 
             Fill(8, true);
 
-            Assert.Equal(new[] { Header, "C_COMMON_EN\tEQU\t1", "C_KEYSCAN_EN\tEQU\t1", "C_LED_EN\tEQU\t1" }, Include("PROJ_MODULE.h"));
-            Assert.Equal(Includes("COMMON_LIB.ASM", "COMMON_USER_PCC.ASM", "KEYSCAN_LIB.ASM", "KEYSCAN_USER.ASM", "LED_LIB.ASM", "LED_LIB2.ASM"), Include("BK0_ASM_FILES.asm"));
-            Assert.Equal(Includes("COMMON_CONST.H", "KEYSCAN_CONST.H", "LED_CONST.H"), Include("ALL_CONST_FILES.h"));
-            Assert.Equal(Includes("KEYSCAN_RAM.H", "LED_RAM.H"), Include("ALL_RAM_FILES.h"));
-            Assert.Contains("LED_LIB2.ASM", IncludeFileNames());
+            Assert.Equal(new[] { Header, "C_COMMON_EN\tEQU\t1", "C_LED_EN\tEQU\t1", "C_KEYSCAN_EN\tEQU\t1" }, Include("PROJ_MODULE.h"));
+            Assert.Equal(Includes("COMMON_LIB.ASM", "COMMON_USER_PCC.ASM", "LED_LIB.ASM", "LED_LIB2.ASM", "KEYSCAN_LIB.ASM", "KEYSCAN_USER.ASM"), Include("BK0_ASM_FILES.asm"));
+            Assert.Equal(Includes("COMMON_CONST.H", "LED_CONST.H", "KEYSCAN_CONST.H"), Include("ALL_CONST_FILES.h"));
+            Assert.Equal(Includes("LED_RAM.H", "KEYSCAN_RAM.H"), Include("ALL_RAM_FILES.h"));
+            Assert.Contains("KEYSCAN_LIB.ASM", IncludeFileNames());
+
+            // The new module's blocks reach the PCC file already in Include, and they stay when
+            // a later Add has the frame module checked.
+            Assert.Equal(ExpandedPccHooks, Include("COMMON_USER_PCC.ASM"));
+            Check(0, 10);
+            Fill(8, true);
+            Assert.Equal(ExpandedPccHooks, Include("COMMON_USER_PCC.ASM"));
         }
 
         [Fact]
