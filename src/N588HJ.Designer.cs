@@ -209,7 +209,7 @@ namespace TabControl
             this.checkedListBoxModule.Name = "checkedListBoxModule";
             this.checkedListBoxModule.Size = new System.Drawing.Size(503, 238);
             this.checkedListBoxModule.TabIndex = 12;
-            this.checkedListBoxModule.SelectedIndexChanged += new System.EventHandler(this.checkedListBoxFunc_SelectedIndexChanged);
+            this.checkedListBoxModule.SelectedIndexChanged += new System.EventHandler(this.checkedListBoxModule_SelectedIndexChanged);
             // 
             // buttonCopy
             // 

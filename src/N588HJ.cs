@@ -123,7 +123,7 @@ namespace TabControl
         /// Deletes everything inside srcPath but keeps the folder itself. The first failure ends
         /// the loop, and the rest is left in place.
         /// </summary>
-        public static void DelectDirInside(string srcPath)
+        public static void DeleteDirInside(string srcPath)
         {
             try
             {
@@ -204,11 +204,11 @@ namespace TabControl
             if (ix != -1)
             {
                 //ix 为查找字符所在行
-                int brketpos = ListLineFile[ix].IndexOf(PCC_string);
+                int labelPos = ListLineFile[ix].IndexOf(PCC_string);
                 int cmmtpos = ListLineFile[ix].IndexOf(';');
                 // The label counts only when it comes before any ';' on its line, or the line has
                 // no ';'. This keeps a label that only appears inside a comment from matching.
-                if ((cmmtpos > brketpos) && (cmmtpos != -1) || (cmmtpos == -1))
+                if ((cmmtpos > labelPos) && (cmmtpos != -1) || (cmmtpos == -1))
                 {
                     string PCC_stringNew = PCC_string.Replace(":", "");
                     // Starts at 8 because the first eight list items are the fixed frame modules.
@@ -240,14 +240,14 @@ namespace TabControl
                                             // The block is expanded only when the first line
                                             // naming the flag, for example "TIMER_PCC_MOD" in
                                             // module "MOD", also contains "C_TRUE".
-                                            int brketpos1 = ListLine[tIx1].IndexOf("C_TRUE");
-                                            if (brketpos1 != -1)
+                                            int truePos = ListLine[tIx1].IndexOf("C_TRUE");
+                                            if (truePos != -1)
                                             {
                                                 int cmmtpos1 = ListLine[tIx1].IndexOf(';');
                                                 // A ';' before "C_TRUE" means the flag sits in a
                                                 // comment, and the block is skipped. A line with no
                                                 // ';' counts as live.
-                                                if ((cmmtpos1 > brketpos1) && (cmmtpos1 != -1) || (cmmtpos1 == -1))
+                                                if ((cmmtpos1 > truePos) && (cmmtpos1 != -1) || (cmmtpos1 == -1))
                                                 {
                                                     // Copying starts one line after this ".EQ.C_FALSE"
                                                     // line, so the conditional header itself is never
@@ -300,9 +300,9 @@ namespace TabControl
             if (ix != -1)
             {
                 //ix 为查找字符所在行
-                int brketpos = ListLineFile[ix].IndexOf(PCC_string);
+                int labelPos = ListLineFile[ix].IndexOf(PCC_string);
                 int cmmtpos = ListLineFile[ix].IndexOf(';');
-                if ((cmmtpos > brketpos) && (cmmtpos != -1) || (cmmtpos == -1))
+                if ((cmmtpos > labelPos) && (cmmtpos != -1) || (cmmtpos == -1))
                 {
                     string PCC_stringNew = PCC_string.Replace(":", "");
                     for (int i = 8; i < checkedListBoxModule.Items.Count; i++)
@@ -326,11 +326,11 @@ namespace TabControl
                                         int tIx1 = ListLine.FindIndex(c => c.Contains(PCC_stringNew + '_' + checkedListBoxItem));
                                         if (tIx1 != -1)
                                         {
-                                            int brketpos1 = ListLine[tIx1].IndexOf("C_TRUE");
-                                            if (brketpos1 != -1)
+                                            int truePos = ListLine[tIx1].IndexOf("C_TRUE");
+                                            if (truePos != -1)
                                             {
                                                 int cmmtpos1 = ListLine[tIx1].IndexOf(';');
-                                                if ((cmmtpos1 > brketpos1) && (cmmtpos1 != -1) || (cmmtpos1 == -1))
+                                                if ((cmmtpos1 > truePos) && (cmmtpos1 != -1) || (cmmtpos1 == -1))
                                                 {
                                                     int tIx2 = ListLine.FindIndex(c => c.Contains(PCC_stringNew + '_' + checkedListBoxItem + ".EQ.C_FALSE"));
                                                     int offset = 1, offset1 = 1;
@@ -673,15 +673,15 @@ namespace TabControl
                         {
                             ixStart = ix + 1;
                             int cmmtpos = listLinesPcc[ix].IndexOf(';');
-                            int brketpos1 = listLinesPcc[ix].IndexOf("_PCC");
+                            int pccPos = listLinesPcc[ix].IndexOf("_PCC");
                             // The label counts only when no ';' comes before its "_PCC".
-                            if ((cmmtpos > brketpos1) && (cmmtpos != -1) || (cmmtpos == -1))
+                            if ((cmmtpos > pccPos) && (cmmtpos != -1) || (cmmtpos == -1))
                             {
                                 // Keeps the text up to and including "_PCC". For example,
                                 // "TIMER_PCC:" gives "TIMER_PCC", and the colon is added back by
                                 // nothing. copyStrToList strips ':' from this value, which leaves
                                 // it unchanged.
-                                string targetItemStr = listLinesPcc[ix].Substring(0, brketpos1 + 4);
+                                string targetItemStr = listLinesPcc[ix].Substring(0, pccPos + 4);
                                 delStrFromList(ref listLinesPcc, targetItemStr, usedDir, "_USER.ASM");
                             }
                         }
@@ -889,47 +889,47 @@ namespace TabControl
             }
 
             {
-                string tsrr;
-                tsrr = strDelModule + "_LIB.ASM";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_LIB1.ASM";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_LIB2.ASM";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_PG.ASM";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_PG1.ASM";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_PG2.ASM";
-                deleteCurPathFile(usedDir, tsrr);
+                string file;
+                file = strDelModule + "_LIB.ASM";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_LIB1.ASM";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_LIB2.ASM";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_PG.ASM";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_PG1.ASM";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_PG2.ASM";
+                deleteCurPathFile(usedDir, file);
 
-                tsrr = strDelModule + "_USER.ASM";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_USER1.ASM";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_USER2.ASM";
-                deleteCurPathFile(usedDir, tsrr);
+                file = strDelModule + "_USER.ASM";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_USER1.ASM";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_USER2.ASM";
+                deleteCurPathFile(usedDir, file);
 
-                tsrr = strDelModule + "_CONST.H";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_CONST1.H";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_CONST2.H";
-                deleteCurPathFile(usedDir, tsrr);
+                file = strDelModule + "_CONST.H";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_CONST1.H";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_CONST2.H";
+                deleteCurPathFile(usedDir, file);
 
-                tsrr = strDelModule + "_RAM.H";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_RAM1.H";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_RAM2.H";
-                deleteCurPathFile(usedDir, tsrr);
+                file = strDelModule + "_RAM.H";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_RAM1.H";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_RAM2.H";
+                deleteCurPathFile(usedDir, file);
 
-                tsrr = strDelModule + "_MR.H";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_MR1.H";
-                deleteCurPathFile(usedDir, tsrr);
-                tsrr = strDelModule + "_MR2.H";
-                deleteCurPathFile(usedDir, tsrr);
+                file = strDelModule + "_MR.H";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_MR1.H";
+                deleteCurPathFile(usedDir, file);
+                file = strDelModule + "_MR2.H";
+                deleteCurPathFile(usedDir, file);
             }
         }
 
@@ -977,12 +977,12 @@ namespace TabControl
                         {
                             ixStart = ix + 1;
                             int cmmtpos = listLinesPcc[ix].IndexOf(';');
-                            int brketpos1 = listLinesPcc[ix].IndexOf("_PCC");
+                            int pccPos = listLinesPcc[ix].IndexOf("_PCC");
                             // The label counts only when no ';' comes before its "_PCC", as in
                             // the delete path.
-                            if ((cmmtpos > brketpos1) && (cmmtpos != -1) || (cmmtpos == -1))
+                            if ((cmmtpos > pccPos) && (cmmtpos != -1) || (cmmtpos == -1))
                             {
-                                string targetItemStr = listLinesPcc[ix].Substring(0, brketpos1 + 4);
+                                string targetItemStr = listLinesPcc[ix].Substring(0, pccPos + 4);
                                 // copyStrToList adds lines to listLinesPcc during the scan.
                                 // ixStart then moves past the label line only, so an inserted line
                                 // that holds "_PCC" is also scanned.
@@ -1078,7 +1078,7 @@ namespace TabControl
             MessageBox.Show("Warning!!! 'include' folder will be deleted if exist!");
             // Empties the include folder before it is filled again, so modules from an earlier run
             // do not stay behind.
-            DelectDirInside(DestPath);
+            DeleteDirInside(DestPath);
 
             // The module source files are looked up in the tool's own directory, so that directory
             // becomes current again before copying.
@@ -1177,7 +1177,7 @@ namespace TabControl
             checkBoxModuleAll.Checked = false;
         }
 
-        private void checkedListBoxFunc_SelectedIndexChanged(object sender, EventArgs e)
+        private void checkedListBoxModule_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
