@@ -9,7 +9,7 @@ namespace TabControl
 {
     public partial class N588HJ : Form
     {
-        private static string strAsmVersionInfo = Application.ProductVersion.ToString();
+        private static string strAsmVersionInfo = Application.ProductVersion;
 
         private const bool DEBUG1 = false;
 
@@ -403,12 +403,10 @@ namespace TabControl
         {
             string file;
 
-            int itemConunt = 0;
             for (int i = iitemIndexStart; i < checkedListBoxModule.Items.Count; i++)
             {
                 if (checkedListBoxModule.GetItemChecked(i))
                 {
-                    itemConunt++;
                     string checkedListBoxItem = checkedListBoxModule.GetItemText(checkedListBoxModule.Items[i]);
                     // Writes the per-module enable flag. Delete finds and removes these lines by
                     // the module name.
@@ -638,8 +636,6 @@ namespace TabControl
             // deleteCurPathFile and File.Exists check bare file names, so the include folder must
             // be the current directory.
             Directory.SetCurrentDirectory(usedDir);
-
-            Directory.SetCurrentDirectory(usedDir);  // addded for used file directoy;
             for (int i = 0; i < checkedListBoxModule.Items.Count; i++)
             {
                 string checkedListBoxItem = checkedListBoxModule.GetItemText(checkedListBoxModule.Items[i]);
@@ -678,9 +674,8 @@ namespace TabControl
                             if ((cmmtpos > pccPos) && (cmmtpos != -1) || (cmmtpos == -1))
                             {
                                 // Keeps the text up to and including "_PCC". For example,
-                                // "TIMER_PCC:" gives "TIMER_PCC", and the colon is added back by
-                                // nothing. copyStrToList strips ':' from this value, which leaves
-                                // it unchanged.
+                                // "TIMER_PCC:" gives "TIMER_PCC". delStrFromList strips ':' from
+                                // this value, which leaves it unchanged.
                                 string targetItemStr = listLinesPcc[ix].Substring(0, pccPos + 4);
                                 delStrFromList(ref listLinesPcc, targetItemStr, usedDir, "_USER.ASM");
                             }
@@ -1364,9 +1359,8 @@ namespace TabControl
                     if (checkedListBoxModule.GetItemChecked(i))
                     {
                         string checkedListBoxItem = checkedListBoxModule.GetItemText(checkedListBoxModule.Items[i]);
-                        string strDelModule = checkedListBoxItem;
-                        DeleteIncludeFilesWithStr(DestPath, strDelModule);
-                        textBoxOutput.AppendText("Deleted " + strDelModule + " Module. \n");
+                        DeleteIncludeFilesWithStr(DestPath, checkedListBoxItem);
+                        textBoxOutput.AppendText("Deleted " + checkedListBoxItem + " Module. \n");
                     }
                 }
             }
